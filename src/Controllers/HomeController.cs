@@ -21,16 +21,16 @@ namespace GridValidationSampleRazor.Controllers
                 if (viewModel.ProductID == 0)
                 {
                     count = dc.Products
-                        .Select(p => p.ProductName == viewModel.ProductName)
+                        .Where(p => p.ProductName == viewModel.ProductName)
                         .Count();
-                    return Json(count > 0, JsonRequestBehavior.AllowGet);
+                    return Json(count == 0, JsonRequestBehavior.AllowGet);
                 }
 
                 count = dc.Products
-                    .Select(p => p.ProductName == viewModel.ProductName && p.ProductID != viewModel.ProductID)
+                    .Where(p => p.ProductName == viewModel.ProductName && p.ProductID != viewModel.ProductID)
                     .Count();
 
-                return Json(count > 0, JsonRequestBehavior.AllowGet);
+                return Json(count == 0, JsonRequestBehavior.AllowGet);
             }
         }
 
