@@ -1,12 +1,7 @@
-// Stand-in for Telerik Extensions for ASP.NET MVC (Telerik.Web.Mvc), which no registry serves.
-// GridAction only marks the grid's actions: their JSON is left as it is, and the grid client is not rebuilt.
+// Stand-in for Telerik Extensions for ASP.NET MVC, which no registry serves: GridAction leaves the JSON as it is.
+namespace Telerik.Web.Mvc.UI.Fluent { }
+
 namespace Telerik.Web.Mvc
 {
-    public class GridActionAttribute : System.Web.Mvc.ActionFilterAttribute
-    {
-    }
-}
-
-namespace Telerik.Web.Mvc.UI.Fluent
-{
+    public class GridActionAttribute : System.Web.Mvc.ActionFilterAttribute { }
 }

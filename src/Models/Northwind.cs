@@ -1,5 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Configuration;
+using System.Web.Mvc;
 using Microsoft.EntityFrameworkCore;
 
 namespace GridValidationSampleRazor.Models
@@ -30,5 +31,16 @@ namespace GridValidationSampleRazor.Models
     {
         public int CategoryID { get; set; }
         public string CategoryName { get; set; }
+    }
+
+    public class ProductsViewModel
+    {
+        public int ProductID { get; set; }
+        [Required]
+        [Remote("IsProductUnique", "Home", AdditionalFields = "ProductID", ErrorMessage = "This name is taken.")]
+        public string ProductName { get; set; }
+        public decimal? UnitPrice { get; set; }
+        public string CategoryID { get; set; }
+        public bool Discontinued { get; set; }
     }
 }
